@@ -1,0 +1,53 @@
+#pragma warning disable 108
+#pragma warning disable 114
+#pragma warning disable 168
+#pragma warning disable 169
+#pragma warning disable 219
+#pragma warning disable 436
+using Boo.Lang;
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+[RequireComponent(typeof(AudioSource))]
+public class AboutMenuButton : MonoBehaviour
+{
+	public GameObject Camera;
+
+	public string levelToLoad;
+
+	public AudioClip soundhover;
+
+	public AudioClip beep;
+
+	public bool QuitButton;
+
+	public AboutMenuButton()
+	{
+	}
+
+	public virtual void OnMouseEnter()
+	{
+		((Component)this).audio.PlayOneShot(soundhover);
+	}
+
+	public virtual void OnMouseUp()
+	{
+		((Component)this).audio.PlayOneShot(beep);
+		if (QuitButton)
+		{
+			// Application.Quit has no effect inside the editor.
+			Application.Quit();
+		}
+		else
+		{
+			// Camera needs an Animation component with a "MainCameraRotation" clip.
+			Camera.animation.Play("MainCameraRotation");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

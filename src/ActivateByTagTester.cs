@@ -1,0 +1,33 @@
+#pragma warning disable 108
+#pragma warning disable 114
+#pragma warning disable 168
+#pragma warning disable 219
+#pragma warning disable 436
+using Boo.Lang;
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ActivateByTagTester : MonoBehaviour
+{
+	public GameObject[] values;
+
+	public ActivateByTagTester()
+	{
+	}
+
+	public virtual void Start()
+	{
+		int i = 0;
+		// An empty slot throws, which leaves every later entry untouched.
+		for (int length = ((Array)this.values).Length; i < length; i++)
+		{
+			this.values[i].active = true;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

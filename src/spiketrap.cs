@@ -1,0 +1,44 @@
+#pragma warning disable 108
+#pragma warning disable 114
+#pragma warning disable 168
+#pragma warning disable 219
+#pragma warning disable 436
+using Boo.Lang;
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class SpikeTrap : MonoBehaviour
+{
+	public float timeOffset;
+
+	public SpikeTrap()
+	{
+	}
+
+	public virtual IEnumerator Start()
+	{
+		((Component)this).animation["SpikePlatform"].time = 1f;
+		// Start sets the SpikePlatform clip to one second, and Animate sets it to zero. Both wait
+		// timeOffset seconds before playing, so traps with different offsets are out of step.
+		yield return new WaitForSeconds(timeOffset);
+		((Component)this).animation.Play();
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual IEnumerator Animate()
+	{
+		((Component)this).animation["SpikePlatform"].time = (float)0;
+		yield return new WaitForSeconds(timeOffset);
+		((Component)this).animation.Play();
+	}
+
+	public virtual void Main()
+	{
+	}
+}
