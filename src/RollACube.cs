@@ -119,7 +119,7 @@ public class RollACube : MonoBehaviour {
 		// Restart script function
 		if(Input.GetKeyDown("r") && !animation.IsPlaying("Die"))
 		{
-			dead			= true;
+			CubeDeathZone.dead	= true;
 		}
 	}
 

@@ -116,7 +116,7 @@ public class RollACube2 : MonoBehaviour {
 		// Restart script function
 		if(Input.GetKeyDown("r") && !animation.IsPlaying("Die"))
 		{
-			dead			= true;
+			CubeDeathZone.dead	= true;
 		}
 	}
     public virtual void Main(){}
