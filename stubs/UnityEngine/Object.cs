@@ -161,9 +161,7 @@ namespace UnityEngine
 		// Public and private methods alike; one that returns IEnumerator runs as a coroutine.
 		internal void Send(string message, object arg = null)
 		{
-			var key = (GetType(), message);
-			if (!methods.TryGetValue(key, out var m))
-				methods[key] = m = GetType().GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			var m = Method(GetType(), message);
 			if (m == null) return;
 			try
 			{
@@ -176,10 +174,18 @@ namespace UnityEngine
 			}
 		}
 
+		// The instance method of that name, public or not; null when there is none.
+		internal static MethodInfo Method(Type type, string name)
+		{
+			if (!methods.TryGetValue((type, name), out var m))
+				methods[(type, name)] = m = type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			return m;
+		}
+
 		public Coroutine StartCoroutine(IEnumerator routine) => Coroutine.Start(this, routine, null);
 
 		public Coroutine StartCoroutine(string methodName) =>
-			Coroutine.Start(this, (IEnumerator)GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null), methodName);
+			Coroutine.Start(this, (IEnumerator)Method(GetType(), methodName).Invoke(this, null), methodName);
 
 		// Stops only the coroutines started by that name.
 		public void StopCoroutine(string methodName)
