@@ -76,6 +76,13 @@ public class CubeGameTests : Scene
 		Tap("s");
 		Near(10, 0, -10, cube.transform.position);
 		Assert.True(cube.animation.IsPlaying("Move(S)"));
+		// S stops the backward Move(W) part-way: the W after it plays Move(W) whole, so a second W is ignored.
+		Tap("w");
+		Host.Run(1);
+		Tap("s");
+		Tap("w");
+		Tap("w");
+		Near(10, 0, -10, cube.transform.position);
 		Tap("r");
 		Assert.False(Alive(cube));
 		Assert.Equal(0, Application.loadedLevel);

@@ -30,11 +30,15 @@ namespace UnityEngine
 		// The first clip is the default one.
 		public bool Play() => states.Count > 0 && Play(states[0].name);
 
-		// Stops the other clips; a missing clip is not played.
+		// Stops the other clips and rewinds them to time 0; a missing clip is not played.
 		public bool Play(string animation)
 		{
 			var state = this[animation];
-			foreach (var s in states) s.playing = s == state;
+			foreach (var s in states)
+			{
+				s.playing = s == state;
+				if (s != state) s.time = 0;
+			}
 			return state != null;
 		}
 
