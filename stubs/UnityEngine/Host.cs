@@ -102,14 +102,7 @@ namespace UnityEngine
 		static void EndFrame()
 		{
 			foreach (var obj in doomed.ToArray())
-			{
 				if (obj is GameObject g) g.Remove();
-				else if (obj is Component c)
-				{
-					c.gameObject.components.Remove(c);
-					c.destroyed = true;
-				}
-			}
 			doomed.Clear();
 			if (Application.pending < 0) return;
 			foreach (var g in GameObject.all.ToArray())
