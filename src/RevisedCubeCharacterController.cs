@@ -108,7 +108,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
 				Dpress		= true;
 			}
 			// Apress check
-			if (Apress == yes)
+			else if (Apress == yes)
 			{
 				transform.Rotate(0, 180, 0);
 				
@@ -178,6 +178,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
 				transform.position		= new Vector3(transform.position.x + 10, transform.position.y, transform.position.z); // Because Unitys box is two units in length compared to my 10 unit.
 				
 				// Because we move this way then assign key to the movement with game folow script on camera.
+				Wpress		= false;
 				Apress		= true;
 				Spress		= false;
 				Dpress		= false;
@@ -191,7 +192,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
         		animation.Play("Move(D)");
 			}
 			// Spress
-			if (Spress == yes)
+			else if (Spress == yes)
 			{
 				// Reset other keys to false.
 				Wpress		= false;
@@ -208,7 +209,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
 				transform.position		= new Vector3(transform.position.x + 10, transform.position.y, transform.position.z); // Because Unitys box is two units in length compared to my 10 unit.
 			}
 			// Dpress
-			if (Dpress == yes)
+			else if (Dpress == yes)
 			{
 				// Coming from D the cube only turns and animates; no position change is made in
 				// this branch.
@@ -292,7 +293,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
         		animation.Play("Move(W)");
 			}
 			// Apress check
-			if (Apress == yes)
+			else if (Apress == yes)
 			{
 				transform.position		= new Vector3(transform.position.x, transform.position.y, transform.position.z - 10); // Because Unitys box is two units in length compared to my 10 unit.
 				transform.position		= new Vector3(transform.position.x - 10, transform.position.y, transform.position.z); // Because Unitys box is two units in length compared to my 10 unit.
@@ -372,7 +373,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
 				transform.position		= new Vector3(transform.position.x, transform.position.y, transform.position.z + 10); // Because Unitys box is two units in length compared to my 10 unit.
 			}
 			// Apress check
-			if (Apress == yes)
+			else if (Apress == yes)
 			{
 				// Reset other keys to false
 				Wpress					= true;
@@ -387,7 +388,7 @@ public class RevisedCubeCharacterController : MonoBehaviour {
 				
 			}
 			// Spress check
-			if (Spress == yes)
+			else if (Spress == yes)
 			{
 				// Reset other keys to false
 				Wpress					= true;

@@ -73,16 +73,24 @@ public class CubeGameTests : Scene
 		Tap("d");
 		RevisedCubeCharacterController.Dblock = false;
 		Near(10, 0, 0, cube.transform.position);
-		Tap("s");
-		Near(10, 0, -10, cube.transform.position);
-		Assert.True(cube.animation.IsPlaying("Move(S)"));
-		// S stops the backward Move(W) part-way: the W after it plays Move(W) whole, so a second W is ignored.
+		// Each key takes one branch, chosen by the last direction.
 		Tap("w");
+		Near(10, 0, -10, cube.transform.position);
+		Tap("d");
+		Near(10, 0, 0, cube.transform.position);
 		Host.Run(1);
+		Tap("w");
 		Tap("s");
+		Near(10, 0, 0, cube.transform.position);
+		// D stops the backward Move(W) part-way: the W after it plays Move(W) whole, so a second W is ignored.
+		Tap("d");
 		Tap("w");
 		Tap("w");
-		Near(10, 0, -10, cube.transform.position);
+		Near(20, 0, -10, cube.transform.position);
+		Tap("a");
+		Near(30, 0, 0, cube.transform.position);
+		Tap("s");
+		Near(20, 0, -10, cube.transform.position);
 		Tap("r");
 		Assert.False(Alive(cube));
 		Assert.Equal(0, Application.loadedLevel);
