@@ -18,7 +18,7 @@ public class CubeEnemy1 : MonoBehaviour
 
 	public CubeEnemy1()
 	{
-		speed = 1f;
+		speed = 2f;
 		halfCubeSize = 5;
 	}
 
@@ -41,7 +41,7 @@ public class CubeEnemy1 : MonoBehaviour
 		transform.parent = rotator;
 		float angle = 0;
 		while (angle < 90f) {
-			// A roll lasts 1/speed seconds, so speed 1 gives one second.
+			// A roll lasts 1/speed seconds; the default 2 ends it within the 0.6 s between rolls.
 			angle += Time.deltaTime * 90 * speed;
 			rotator.rotation = Quaternion.AngleAxis (Mathf.Min (angle, 90f), rotationAxis);
 			yield return null;

@@ -17,7 +17,7 @@ public class CubeEnemy2 : MonoBehaviour
 	public bool dead;
 	public CubeEnemy2()
 	{
-		speed = 1f;
+		speed = 2f;
 		halfCubeSize = 5;
 	}
 

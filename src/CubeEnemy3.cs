@@ -17,7 +17,7 @@ public class CubeEnemy3 : MonoBehaviour
 	public bool dead;
 	public CubeEnemy3()
 	{
-		speed = 1f;
+		speed = 2f;
 		halfCubeSize = 5;
 	}
 

@@ -20,7 +20,7 @@ public class CubeEnemy4 : MonoBehaviour
 	/// </summary>
 	public CubeEnemy4()
 	{
-		speed = 1f;
+		speed = 2f;
 		halfCubeSize = 5;
 	}
 

@@ -18,7 +18,7 @@ public class CubeEnemy5 : MonoBehaviour
 
 	public CubeEnemy5()
 	{
-		speed = 1f;
+		speed = 2f;
 		halfCubeSize = 5;
 	}
 

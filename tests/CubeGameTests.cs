@@ -133,7 +133,7 @@ public class CubeGameTests : Scene
 	public void EnemyPatrolEndsWhereItStartedAndRepeats(Type type, int rolls)
 	{
 		var enemy = At(Make("Enemy"), 0, 5, 0);
-		((dynamic)enemy.AddComponent(type)).speed = 2f;
+		enemy.AddComponent(type);
 		for (int cycle = 0; cycle < 2; cycle++)
 		{
 			float farthest = 0;
