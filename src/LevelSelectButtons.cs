@@ -40,7 +40,7 @@ public class LevelSelectButtons : MonoBehaviour {
 	public void OnMouseUp () {
 	
 		// Each flag is checked on its own, so a button with several flags set runs every matching
-		// action in this order.
+		// action in this order; a locked button loads no level.
 		if ( locked ) {
 			audio.PlayOneShot ( lockedAudio );
 			
@@ -54,11 +54,11 @@ public class LevelSelectButtons : MonoBehaviour {
 			SettingsMenu.active = true;
 		} //endif
 		
-		if ( LevelSelectButton ) {
+		if ( LevelSelectButton && !locked ) {
 			Application.LoadLevel ( levelToLoad );
 		} //endif
 		
-		if ( PlayButton ) {
+		if ( PlayButton && !locked ) {
 			Application.LoadLevel ( levelToLoad );
 		
 		} //endif

@@ -10,7 +10,7 @@ public class PlayerController : MonoBehaviour
 	CharacterMotor characterMotor;
 	public int minSpeed = 5;
 	public int maxSpeed = 35;
-	int originalSpeed;
+	float originalSpeed;
 	
 	
 	public void Awake()
@@ -21,8 +21,7 @@ public class PlayerController : MonoBehaviour
 		pickupController = (PickupController)pickupControllerObject.GetComponent("PickupController");
 		
 		characterMotor = (CharacterMotor)GetComponent(typeof(CharacterMotor)); 
-		// The cast truncates, so a speed of 6.5 is restored as 6.
-		originalSpeed = (int)characterMotor.movement.maxForwardSpeed;
+		originalSpeed = characterMotor.movement.maxForwardSpeed;
 	}
 	
 	public void OnControllerColliderHit(ControllerColliderHit hit)

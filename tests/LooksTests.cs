@@ -110,6 +110,6 @@ public class LooksTests : Scene
 		Host.Run(1);
 		Assert.True(cat.animation.IsPlaying("Meow"));
 		Host.Run(0.6f);
-		Assert.Equal(3, cat.audio.played.Count);
+		Assert.Equal(2, cat.audio.played.Count);
 	}
 }

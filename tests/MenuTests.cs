@@ -94,6 +94,10 @@ public class MenuTests : Scene
 		Assert.Equal(new[] { button.lockedAudio }, button.audio.played);
 		Assert.True(Host.quit && settings.active);
 		Host.Frame();
+		Assert.NotEqual("Level2", Application.loadedLevelName);
+		button.locked = false;
+		Send(button, "OnMouseUp");
+		Host.Frame();
 		Assert.Equal("Level2", Application.loadedLevelName);
 	}
 
