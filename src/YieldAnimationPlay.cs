@@ -40,9 +40,7 @@ public class YieldAnimationPlay : MonoBehaviour {
 			// Each cycle lasts seconds plus 0.60. With seconds 2 it repeats every 2.6 s, and even
 			// at 0 it waits 0.6 s per pass.
 			yield return new WaitForSeconds(seconds);			//wait for the value of seconds
-			animation.Play();										//Play the animation clip
-			yield return new WaitForSeconds(0.60f);				//wait for 0.60 seconds before the audio starts
-			audio.PlayOneShot(Noise);							//play the sound once
+			yield return StartCoroutine(PlayAnimation());		//Play the animation and, 0.60 seconds later, its sound
 		}
 	}
 }
