@@ -29,12 +29,12 @@ public class AboutMenuButton : MonoBehaviour
 
 	public virtual void OnMouseEnter()
 	{
-		((Component)this).audio.PlayOneShot(soundhover);
+		audio.PlayOneShot(soundhover);
 	}
 
 	public virtual void OnMouseUp()
 	{
-		((Component)this).audio.PlayOneShot(beep);
+		audio.PlayOneShot(beep);
 		if (QuitButton)
 		{
 			// Application.Quit has no effect inside the editor.

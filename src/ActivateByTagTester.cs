@@ -19,9 +19,8 @@ public class ActivateByTagTester : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int i = 0;
 		// An empty slot throws, which leaves every later entry untouched.
-		for (int length = ((Array)this.values).Length; i < length; i++)
+		for (int i = 0; i < values.Length; i++)
 		{
 			this.values[i].active = true;
 		}

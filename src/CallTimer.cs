@@ -20,14 +20,14 @@ public class CallTimer : MonoBehaviour
 
 	public virtual void timerDone()
 	{
-		((GUIText)((Component)this).guiText).text = "done!";
+		guiText.text = "done!";
 	}
 
 	public virtual void Main()
 	{
 		// Expects a countdownTimer on the same GameObject.
-		this.o_countdownTimer = (countdownTimer)((Component)this).GetComponent(typeof(countdownTimer));
-		UnityRuntimeServices.Invoke(this.o_countdownTimer, "setStartTime", new object[] { (float)90 }, typeof(MonoBehaviour));
+		this.o_countdownTimer = (countdownTimer)GetComponent(typeof(countdownTimer));
+		UnityRuntimeServices.Invoke(this.o_countdownTimer, "setStartTime", new object[] { 90f }, typeof(MonoBehaviour));
 		UnityRuntimeServices.Invoke(this.o_countdownTimer, "setTimerDoneAction", new object[] { this.f_timerdone }, typeof(MonoBehaviour));
 		// The timer is started only after its start time and done action are set.
 		UnityRuntimeServices.Invoke(this.o_countdownTimer, "setTimerState", new object[] { true }, typeof(MonoBehaviour));

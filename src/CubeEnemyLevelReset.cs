@@ -39,7 +39,7 @@ public class CubeEnemyLevelReset : MonoBehaviour
 			RollACube2.animation.Play();
 			RollACubeAudio.audio.Play();
 			// The one-second wait lets the animations and sound play before the reload.
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1f);
 			// Reloading the currently loaded level restarts it.
 			Application.LoadLevel(Application.loadedLevel);
 		}

@@ -33,7 +33,7 @@ public class NumberCounter : MonoBehaviour
         }
         if (textures.Length == 0)
             return;
-        var index = (int)BlocksLeft;
+        var index = BlocksLeft;
         // Wraps into range; 21 with 10 textures shows texture 1.
         index %= textures.Length;
         renderer.material.mainTexture = textures[index];

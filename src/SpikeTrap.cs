@@ -20,11 +20,11 @@ public class SpikeTrap : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		((Component)this).animation["SpikePlatform"].time = 1f;
+		animation["SpikePlatform"].time = 1f;
 		// Start sets the SpikePlatform clip to one second, and Animate sets it to zero. Both wait
 		// timeOffset seconds before playing, so traps with different offsets are out of step.
 		yield return new WaitForSeconds(timeOffset);
-		((Component)this).animation.Play();
+		animation.Play();
 	}
 
 	public virtual void Update()
@@ -33,9 +33,9 @@ public class SpikeTrap : MonoBehaviour
 
 	public virtual IEnumerator Animate()
 	{
-		((Component)this).animation["SpikePlatform"].time = (float)0;
+		animation["SpikePlatform"].time = 0f;
 		yield return new WaitForSeconds(timeOffset);
-		((Component)this).animation.Play();
+		animation.Play();
 	}
 
 	public virtual void Main()
