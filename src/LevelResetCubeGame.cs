@@ -23,22 +23,20 @@ public class LevelResetCubeGame : MonoBehaviour
 	{
 		// FindGameObjectsWithTag returns only active objects, so an inactive "enable" object is
 		// never found or reactivated.
-		GameObject[] array = GameObject.FindGameObjectsWithTag("disable");
-		int num3 = 0;
-		int length = array.Length;
-		while (num3 < length)
+		GameObject[] toDisable = GameObject.FindGameObjectsWithTag("disable");
+		int i = 0;
+		while (i < toDisable.Length)
 		{
-			array[num3].active = false;
-			num3++;
+			toDisable[i].active = false;
+			i++;
 		}
 		// Runs after the "disable" pass.
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("enable");
-		int num4 = 0;
-		int length2 = array2.Length;
-		while (num4 < length2)
+		GameObject[] toEnable = GameObject.FindGameObjectsWithTag("enable");
+		int j = 0;
+		while (j < toEnable.Length)
 		{
-			array2[num4].active = true;
-			num4++;
+			toEnable[j].active = true;
+			j++;
 		}
 	}
 

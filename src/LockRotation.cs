@@ -19,17 +19,14 @@ public class LockRotation : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
-        int a = rotatex;
         var v3Temp = transform.eulerAngles;
-        v3Temp.x = a;
+        v3Temp.x = rotatex;
         transform.eulerAngles = v3Temp;
-        var b = rotatey;
         var v3Temp2 = transform.eulerAngles;
-        v3Temp2.y = b;
+        v3Temp2.y = rotatey;
         transform.eulerAngles = v3Temp2;
-        var c = rotatez;
         var v3Temp3 = transform.eulerAngles;
-        v3Temp3.z = c;
+        v3Temp3.z = rotatez;
         transform.eulerAngles = v3Temp3;
     }
 
@@ -37,17 +34,14 @@ public class LockRotation : MonoBehaviour
     public virtual void Update()
     {
         // Repeated every frame, overriding any rotation applied since the previous frame.
-        int a = rotatex;
         var v3Temp = transform.eulerAngles;
-        v3Temp.x = a;
+        v3Temp.x = rotatex;
         transform.eulerAngles = v3Temp;
-        var b = rotatey;
         var v3Temp2 = transform.eulerAngles;
-        v3Temp2.y = b;
+        v3Temp2.y = rotatey;
         transform.eulerAngles = v3Temp2;
-        var c = rotatez;
         var v3Temp3 = transform.eulerAngles;
-        v3Temp3.z = c;
+        v3Temp3.z = rotatez;
         transform.eulerAngles = v3Temp3;
     }
 }

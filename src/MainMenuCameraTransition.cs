@@ -20,9 +20,8 @@ public class MainMenuCameraTransition : MonoBehaviour
     public virtual void Update()
     {
         // Drifts along X at a fixed five units per second, independent of frame rate.
-        var x = transform.position.x + Time.deltaTime * 5;
         var v3Temp = transform.position;
-        v3Temp.x = x;
+        v3Temp.x = transform.position.x + Time.deltaTime * 5;
         transform.position = v3Temp;
     }
 }

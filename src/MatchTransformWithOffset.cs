@@ -24,17 +24,14 @@ public class MatchTransformWithOffset : MonoBehaviour
     public virtual void Update()
     {
         // Offsets are whole units, e.g. target at (2,0,5) with offsetz 3 gives (2,0,8).
-        var x = target.transform.position.x + offsetx;
         var v3Temp = transform.position;
-        v3Temp.x = x;
+        v3Temp.x = target.transform.position.x + offsetx;
         transform.position = v3Temp;
-        var y = target.transform.position.y + offsety;
         var v3Temp2 = transform.position;
-        v3Temp2.y = y;
+        v3Temp2.y = target.transform.position.y + offsety;
         transform.position = v3Temp2;
-        var z = target.transform.position.z + offsetz;
         var v3Temp3 = transform.position;
-        v3Temp3.z = z;
+        v3Temp3.z = target.transform.position.z + offsetz;
         transform.position = v3Temp3;
     }
 }

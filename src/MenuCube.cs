@@ -31,13 +31,11 @@ public class MenuCube : MonoBehaviour
         S.active = false;
         animation.Play("Stopped");
         // Start shifts the cube by one step's offset, as an S press does.
-        var posz = transform.position.z + 15.6f;
-        var posy = transform.position.y - 15.6f;
         var v3Temp = transform.position;
-        v3Temp.z = posz;
+        v3Temp.z = transform.position.z + 15.6f;
         transform.position = v3Temp;
         var v3Temp2 = transform.position;
-        v3Temp2.y = posy;
+        v3Temp2.y = transform.position.y - 15.6f;
         transform.position = v3Temp2;
     }
 
@@ -63,13 +61,11 @@ public class MenuCube : MonoBehaviour
                 S.active = false;
                 animation.Play("Roll");
                 // One step is 15.6 units along +Z and -15.6 along Y; W undoes exactly this.
-                var posz = transform.position.z + 15.6f;
-                var posy = transform.position.y - 15.6f;
                 var v3Temp = transform.position;
-                v3Temp.z = posz;
+                v3Temp.z = transform.position.z + 15.6f;
                 transform.position = v3Temp;
                 var v3Temp2 = transform.position;
-                v3Temp2.y = posy;
+                v3Temp2.y = transform.position.y - 15.6f;
                 transform.position = v3Temp2;
             }
         }
@@ -89,13 +85,11 @@ public class MenuCube : MonoBehaviour
                 W.active = false;
                 S.active = true;
                 animation.Play("RollBack");
-                var posz = transform.position.z - 15.6f;
                 var v3Temp3 = transform.position;
-                v3Temp3.z = posz;
+                v3Temp3.z = transform.position.z - 15.6f;
                 transform.position = v3Temp3;
-                var posy = transform.position.y + 15.6f;
                 var v3Temp4 = transform.position;
-                v3Temp4.y = posy;
+                v3Temp4.y = transform.position.y + 15.6f;
                 transform.position = v3Temp4;
             }
         }

@@ -29,9 +29,8 @@ public class ObjectsGravitate : MonoBehaviour
     {
         if ((currentTarget.transform.position - transform.position).magnitude < proximity)
         {
-            var v3Temp = currentTarget;
             // Only the A to B switch exists; once on B, the object keeps approaching B.
-            if (v3Temp == targetA)
+            if (currentTarget == targetA)
             {
                 currentTarget = targetB;
             }

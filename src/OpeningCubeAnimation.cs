@@ -43,9 +43,8 @@ public class OpeningCubeAnimation : MonoBehaviour
         animation.Play("Move(D)");
         audio.PlayOneShot(DAudio);
         animated = true;
-        var x = transform.position.x + 10;
         var v3Temp = transform.position;
-        v3Temp.x = x;
+        v3Temp.x = transform.position.x + 10;
         transform.position = v3Temp;
         // Only D's indicator shown, other three hidden.
         D.active = true;
