@@ -1,6 +1,3 @@
-#pragma warning disable 168
-#pragma warning disable 436
-using Boo.Lang;
 using System;
 using UnityEngine;
 using UnityScript.Lang;

@@ -1,13 +1,6 @@
-#pragma warning disable 108
-#pragma warning disable 114
-#pragma warning disable 168
-#pragma warning disable 219
-#pragma warning disable 436
-using Boo.Lang;
 using System;
 using System.Collections;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class CubeEnemyLevelReset : MonoBehaviour
