@@ -1,9 +1,10 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class DeactivateOnStart : global::UnityEngine.MonoBehaviour
+public class DeactivateOnStart : MonoBehaviour
 {
-	public DeactivateOnStart() : base()
+	public DeactivateOnStart()
 	{
 	}
 

@@ -1,5 +1,4 @@
 using System;
-using UnityObject = UnityEngine.Object;
 using UnityEngine;
 
 /// <summary>
